@@ -42,8 +42,7 @@ public class MouseOrbit : MonoBehaviour
 		var positions = new UnityScript.Lang.Array();
 		var ff_max = 0.2f;
 		for (var i = 0; i <= 499; ++i) {
-			var randomPoint = new Vector3(UnityEngine.Random.Range(ff_max * -1, ff_max), UnityEngine.Random.Range(0.2f * -1, 0.2f), UnityEngine.Random.Range(ff_max * -1, ff_max));
-			positions[i] = randomPoint;
+			positions[i] = new Vector3(UnityEngine.Random.Range(ff_max * -1, ff_max), UnityEngine.Random.Range(0.2f * -1, 0.2f), UnityEngine.Random.Range(ff_max * -1, ff_max));
 		}
 		iTween.moveToBezier(this.myt, new Hashtable { { "time", 1500 }, { "transition", "linear" }, { "bezier", positions }, { "onComplete", "tweenmetarget" } });
 	}
@@ -59,7 +58,7 @@ public class MouseOrbit : MonoBehaviour
 		{
 			// Axes are boxed floats, so object.Equals compares values and an unchanged axis reads
 			// as equal.
-			if ((!object.Equals(lastx, Input.GetAxis("Mouse X")) || !object.Equals(lasty, Input.GetAxis("Mouse Y")))) 
+			if (!object.Equals(lastx, Input.GetAxis("Mouse X")) || !object.Equals(lasty, Input.GetAxis("Mouse Y"))) 
 			{
 				Application.Quit();
 			}

@@ -11,7 +11,7 @@ public class rotate : UnityEngine.MonoBehaviour
 	public void Update()
 	{
 		// Negated so the spin runs clockwise seen from above; slider.mp scales speed shared.
-		transform.Rotate(0f, ((speed * slider.mp) * UnityEngine.Time.deltaTime) * ((float)(-1)), 0f);
+		transform.Rotate(0f, -speed * slider.mp * UnityEngine.Time.deltaTime, 0f);
 	}
 	
 	public void Main()

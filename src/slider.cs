@@ -18,10 +18,9 @@ public class slider : UnityEngine.MonoBehaviour
 	
 	public void OnGUI()
 	{
-		int width = UnityEngine.Screen.width;
 		// Anchors the image's right edge 5 pixels from the screen edge; checked throws if
 		// subtraction overflows.
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float)checked(width - mybg.width - 5)), 5f, ((float)mybg.width), ((float)mybg.height)), mybg);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(checked(UnityEngine.Screen.width - mybg.width - 5), 5f, mybg.width, mybg.height), mybg);
 	}
 	
 	public void Main()
