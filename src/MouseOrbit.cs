@@ -87,8 +87,4 @@ public class MouseOrbit : MonoBehaviour
 		}
 		return Mathf.Clamp(angle, min, max);
 	}
-	
-	public void Main() 
-	{
-	}
 }

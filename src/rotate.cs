@@ -13,8 +13,4 @@ public class rotate : UnityEngine.MonoBehaviour
 		// Negated so the spin runs clockwise seen from above; slider.mp scales speed shared.
 		transform.Rotate(0f, -speed * slider.mp * UnityEngine.Time.deltaTime, 0f);
 	}
-	
-	public void Main()
-	{
-	}
 }

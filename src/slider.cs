@@ -12,18 +12,10 @@ public class slider : UnityEngine.MonoBehaviour
 	
 	public static string days = " days per second";
 	
-	public slider()
-	{
-	}
-	
 	public void OnGUI()
 	{
 		// Anchors the image's right edge 5 pixels from the screen edge; checked throws if
 		// subtraction overflows.
 		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(checked(UnityEngine.Screen.width - mybg.width - 5), 5f, mybg.width, mybg.height), mybg);
-	}
-	
-	public void Main()
-	{
 	}
 }
