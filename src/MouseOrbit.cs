@@ -40,9 +40,9 @@ public class MouseOrbit : MonoBehaviour
 	public void tweenmetarget() 
 	{
 		var positions = new UnityScript.Lang.Array();
-		var ff_max = 0.2f;
+		var maxOffset = 0.2f;
 		for (var i = 0; i <= 499; ++i) {
-			positions[i] = new Vector3(UnityEngine.Random.Range(ff_max * -1, ff_max), UnityEngine.Random.Range(0.2f * -1, 0.2f), UnityEngine.Random.Range(ff_max * -1, ff_max));
+			positions[i] = new Vector3(UnityEngine.Random.Range(-maxOffset, maxOffset), UnityEngine.Random.Range(-maxOffset, maxOffset), UnityEngine.Random.Range(-maxOffset, maxOffset));
 		}
 		iTween.moveToBezier(this.myt, new Hashtable { { "time", 1500 }, { "transition", "linear" }, { "bezier", positions }, { "onComplete", "tweenmetarget" } });
 	}
@@ -70,8 +70,8 @@ public class MouseOrbit : MonoBehaviour
 		}
 		this.last = slider.mp;
 		// Floors to one decimal, e.g. 1.37 gives 1.3; only exactly 1 uses "day".
-		var mm = Mathf.Floor(slider.mp * 10) / 10;
-		slider.days = (mm != 1 ? (mm + " days per second") : (mm + " day per second"));
+		var daysPerSecond = Mathf.Floor(slider.mp * 10) / 10;
+		slider.days = (daysPerSecond != 1 ? (daysPerSecond + " days per second") : (daysPerSecond + " day per second"));
 		base.transform.LookAt(new Vector3(this.target.position.x / 2, this.target.position.y / 2, this.target.position.z / 2));
 	}
 	
